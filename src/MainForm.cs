@@ -1333,9 +1333,9 @@ namespace MemoryTiles
                     AnimateArray[0].myPictureBox.Image = GetImage(AnimateArray[0].myPictureBox, AppSettings.imageCategory + AnimateArray[0].myPictureBox.Tag + ".ico");
                 }
 
-                // Two or three face-up tiles means one set is complete, so it is counted and
-                // checked only after the flip animation ends.
-                if ((flipCount == 2) | (flipCount == 3))
+                // A set is complete when as many tiles are face up as the level matches, so it is
+                // counted and checked only after the flip animation ends.
+                if (flipCount == AppSettings.levelNum)
                 {
                     PlayerArray[playerArrayIndex].setsNum += 1;
                     SetStatusBarText();

@@ -458,7 +458,7 @@ namespace MemoryTiles
 		private void ClearScores()
 		{
 			// The key is opened writable because the deletes below need write access.
-			RegistryKey root = Registry.LocalMachine.OpenSubKey(@"Software\MemoryTiles", true);
+			RegistryKey root = Registry.LocalMachine.OpenSubKey(@"Software\Memory Tiles", true);
 
 			if (this.scoresTabControl.SelectedTab == this.smallBoardTabPage)
 			{
