@@ -20,7 +20,10 @@ static class Game
 		string folder = Path.Combine(Path.GetTempPath(), "memorytiles-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(folder);
 		Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", folder);
+		Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { fault = e.Exception; };
 	}
+
+	static Exception fault;
 
 	public static void ClearRegistry()
 	{
@@ -67,24 +70,32 @@ static class Game
 		return form.Controls.OfType<PictureBox>().Where(p => p.Visible).ToArray();
 	}
 
-	/// <summary>Clicks a tile and pumps messages until its animation has run.</summary>
-	public static void Click(MainForm form, PictureBox tile)
+	/// <summary>Clicks tiles one after another, each time pumping messages until its animation has run.</summary>
+	public static void Click(MainForm form, params PictureBox[] tiles)
 	{
-		Call(form, "TilePictureBoxClickHandler", tile, EventArgs.Empty);
 		Timer animate = Get<Timer>(form, "animateTimer");
-		while (animate.Enabled)
+		foreach (PictureBox tile in tiles)
 		{
-			Application.DoEvents();
-			Thread.Sleep(5);
+			Call(form, "TilePictureBoxClickHandler", tile, EventArgs.Empty);
+			DateTime end = DateTime.Now.AddSeconds(10);
+			while (animate.Enabled && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				Thread.Sleep(5);
+			}
+			if (fault != null)
+			{
+				Exception thrown = fault;
+				fault = null;
+				throw new InvalidOperationException("The game threw " + thrown.GetType().Name, thrown);
+			}
 		}
 	}
 
-	/// <summary>Tiles of a set of equal pictures, and one tile with another picture.</summary>
-	public static PictureBox[] Set(MainForm form, int size, out PictureBox other)
+	/// <summary>The enabled tiles grouped by their picture.</summary>
+	public static PictureBox[][] Pictures(MainForm form)
 	{
-		var groups = Tiles(form).Where(p => p.Enabled).GroupBy(p => p.Tag.ToString()).ToArray();
-		other = groups[1].First();
-		return groups[0].Take(size).ToArray();
+		return Tiles(form).Where(p => p.Enabled).GroupBy(p => p.Tag.ToString()).Select(g => g.ToArray()).ToArray();
 	}
 
 	public static void ClickMenu(MainForm form, string menuItem)
