@@ -1385,6 +1385,10 @@ namespace MemoryTiles
             Image flipImage = (Image)tileResourceManager.GetObject(AppSettings.tileColor + "Flip0.png");
             Image imageFlippedTile = (Image)tileResourceManager.GetObject(AppSettings.tileColor + "Flip5.png");
             PictureBox pictureBox = new PictureBox();
+            // Mono disables the owner while the Options dialog is modal, and a tile then reads as
+            // disabled too; the form is enabled while the tiles are read and repainted.
+            bool formEnabled = this.Enabled;
+            this.Enabled = true;
 
             foreach (Control c in this.Controls)
             {
@@ -1412,6 +1416,7 @@ namespace MemoryTiles
                     }
                 }
             }
+            this.Enabled = formEnabled;
         }
 
         /// <summary>
