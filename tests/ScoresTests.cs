@@ -77,15 +77,17 @@ public class ScoresTests
 		Store("SmallBoardTime", "Ann", 12);
 		Store("SmallBoardSets", "Ann", 20);
 		Store("LargeBoardTime", "Bob", 99);
-		string smallName = null;
+		string smallTime = null, smallSets = null;
 
 		Assert.True(Game.Modal<ScoresForm>(() => Game.ClickMenu(form, "gameScoresMenuItem"), scores =>
 		{
 			Game.Call(scores, "ClearScores");
-			smallName = Game.Get<ListView>(scores, "smallTimeListView").Items[0].SubItems[1].Text;
+			smallTime = Game.Get<ListView>(scores, "smallTimeListView").Items[0].SubItems[1].Text;
+			smallSets = Game.Get<ListView>(scores, "smallSetsListView").Items[0].SubItems[1].Text;
 		}));
 
-		Assert.Equal("", smallName);
+		Assert.Equal("", smallTime);
+		Assert.Equal("", smallSets);
 		foreach (string keyName in new[] { "SmallBoardTime", "SmallBoardSets" })
 		{
 			DataView dv = Settings.GetScores(keyName);
