@@ -1363,7 +1363,7 @@ namespace MemoryTiles
             {
                 try
                 {
-                    MessageBox.Show("Fatal Error", "The application will be terminated.",
+                    MessageBox.Show("The application will be terminated.", "Fatal Error",
                         MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
 
@@ -1581,6 +1581,7 @@ namespace MemoryTiles
             Graphics tempGraphics = Graphics.FromImage(tempImage);
             tempGraphics.DrawImage(myPictureBox.Image, 0, 0);
             tempGraphics.DrawIcon((Icon)imageResourceManager.GetObject(imageName), 16, 10);
+            tempGraphics.Dispose();
             return tempImage;
         }
 
@@ -1859,6 +1860,7 @@ namespace MemoryTiles
             {
                 Form scoresForm = new ScoresForm();
                 scoresForm.ShowDialog(this);
+                scoresForm.Dispose();
             }
             else if (sender == this.gameExitMenuItem)
             {

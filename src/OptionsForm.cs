@@ -61,6 +61,8 @@ namespace MemoryTiles
 		private System.Windows.Forms.RadioButton imagesBuildingRadioButton;
 		private System.Windows.Forms.Button      cancelButton;
 		private System.ComponentModel.Container  components = null;
+		// The pages edited since the dialog opened or since the last Apply.
+		private System.Collections.ArrayList     changedPages = new System.Collections.ArrayList();
 
 		/// <summary>
 		/// These getters let the owner choose or inspect a page, for example by setting
@@ -761,20 +763,22 @@ namespace MemoryTiles
 
 		private void applyButton_Click (object sender, EventArgs e)
 		{
-			// Only the settings on the currently selected tab are written to MainForm.AppSettings.
-			// Edits made on other tabs are not written by this click, yet the Apply button is
-			// still disabled afterwards. The switch matches on each page's Name, so renaming a
+			// The settings on every edited page, whichever tab is selected, are written to
+			// MainForm.AppSettings. The switch matches on each page's Name, so renaming a
 			// TabPage in the designer silently makes its case unreachable.
-			switch (optionsTabControl.SelectedTab.Name) {
-				case "boardsTabPage":  ChangeBoards(); break;
-				case "colorsTabPage":  ChangeColors(); break;
-				case "imagesTabPage":  ChangeImages(); break;
-				case "levelsTabPage":  ChangeLevels(); break;
-				case "playersTabPage": ChangePlayers(); break;
-				case "soundsTabPage":  ChangeSounds(); break;
+			foreach (TabPage tabPage in changedPages) {
+				switch (tabPage.Name) {
+					case "boardsTabPage":  ChangeBoards(); break;
+					case "colorsTabPage":  ChangeColors(); break;
+					case "imagesTabPage":  ChangeImages(); break;
+					case "levelsTabPage":  ChangeLevels(); break;
+					case "playersTabPage": ChangePlayers(); break;
+					case "soundsTabPage":  ChangeSounds(); break;
+				}
 			}
+			changedPages.Clear();
 
-			// Disabling Apply records that the selected page now matches AppSettings, which also
+			// Disabling Apply records that every page now matches AppSettings, which also
 			// lets OK close without applying again.
 			applyButton.Enabled = false;
 		}
@@ -782,7 +786,8 @@ namespace MemoryTiles
 		/// <summary>
 		/// Resets only the selected page to its default value and applies it immediately, which on
 		/// most pages starts a new game. Setting Checked raises CheckedChanged and enables Apply,
-		/// so Apply is disabled again at the end. The defaults are small board, blue, animals,
+		/// so at the end Apply stays enabled only while other pages hold edits. The defaults are
+		/// small board, blue, animals,
 		/// match 2, one player named "Player 1" and "Player 2", and sound on.
 		/// </summary>
 		private void defaultButton_Click (object sender, EventArgs e)
@@ -824,7 +829,8 @@ namespace MemoryTiles
 					break;
 			}
 
-			applyButton.Enabled = false;
+			changedPages.Remove(optionsTabControl.SelectedTab);
+			applyButton.Enabled = (changedPages.Count > 0);
 		}
 
 		private void okButton_Click (object sender, EventArgs e)
@@ -853,12 +859,14 @@ namespace MemoryTiles
 			InitSounds();
 
 			// The dialog opens with Apply disabled, so OK followed by no edits applies nothing.
+			changedPages.Clear();
 			applyButton.Enabled = false;
 		}
 
 		/// <summary>
 		/// Every radio button and both name boxes share these two handlers, so any edit on any page
-		/// enables Apply. A switch between two buttons in one group raises CheckedChanged twice,
+		/// enables Apply and marks the page (the parent of the control's panel) for Apply. A switch
+		/// between two buttons in one group raises CheckedChanged twice,
 		/// once for the button losing its check and once for the one gaining it. Both calls leave
 		/// the same result.
 		/// </summary>
@@ -874,6 +882,7 @@ namespace MemoryTiles
 				player2TextBox.Enabled = players2RadioButton.Checked;
 			}
 
+			if (!changedPages.Contains(radioButton.Parent.Parent)) changedPages.Add(radioButton.Parent.Parent);
 			applyButton.Enabled = true;
 		}
 
@@ -882,6 +891,7 @@ namespace MemoryTiles
 		/// </summary>
 		private void TextBoxTextChangedHandler (object sender, EventArgs e)
 		{
+			if (!changedPages.Contains(((Control) sender).Parent.Parent)) changedPages.Add(((Control) sender).Parent.Parent);
 			applyButton.Enabled = true;
 		}
 

@@ -45,7 +45,7 @@ namespace MemoryTiles
 			}
 
 			// close the registry
-			Registry.LocalMachine.Close() ;
+			myKey.Close() ;
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace MemoryTiles
 			}
 
 			// close the registry
-			Registry.LocalMachine.Close() ;
+			myKey.Close() ;
 
 			return myDataTable.DefaultView ;
 		}
@@ -126,7 +126,7 @@ namespace MemoryTiles
 			}
 
 			// close the registry
-			Registry.LocalMachine.Close() ;
+			myKey.Close() ;
 		}
 
 		/// <summary>
@@ -142,6 +142,7 @@ namespace MemoryTiles
 
 			// if key already exists, delete it so old records are overwritten
 			myKey.DeleteSubKey( keyName, false ) ;
+			myKey.Close() ;
 
 			// create a new key with the same name
 			myKey = Registry.LocalMachine.CreateSubKey( @"Software\Memory Tiles\" + keyName ) ;
@@ -161,7 +162,7 @@ namespace MemoryTiles
 			}
 
 			// close the registry
-			Registry.LocalMachine.Close() ;
+			myKey.Close() ;
 		}
 	}
 }

@@ -47,6 +47,10 @@ namespace MemoryTiles
 			/*look for application specific association*/
 		}
 
+		// The image now playing, pinned so that the collector neither moves nor frees it while
+		// asynchronous playback still reads it.
+		private static GCHandle playingHandle ;
+
 		public static void PlaySound( string resourceFile, string identifier, IntPtr myHandle )
 		{
 			Assembly assem = System.Reflection.Assembly.GetExecutingAssembly() ;
@@ -56,8 +60,11 @@ namespace MemoryTiles
 			// sound data.
 			byte[] soundData = (byte[])rm.GetObject( identifier ) ;
 			// SND_ASYNC returns at once, and a new call stops any sound still playing because
-			// SND_NOSTOP is not set.
+			// SND_NOSTOP is not set; only then is the previous image unpinned.
+			GCHandle soundHandle = GCHandle.Alloc( soundData, GCHandleType.Pinned ) ;
 			PlaySound( soundData, myHandle, (uint)SND.SND_MEMORY | (uint)SND.SND_ASYNC) ;
+			if (playingHandle.IsAllocated) playingHandle.Free() ;
+			playingHandle = soundHandle ;
 		}
 	}
 }

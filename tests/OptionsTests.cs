@@ -114,6 +114,32 @@ public class OptionsTests
 	}
 
 	[Fact]
+	public void OkAndDefaultKeepTheEditsOnOtherPages()
+	{
+		MainForm form = Game.Start(level: 3, players: 2);
+
+		Assert.True(Game.Modal<OptionsForm>(() => Game.ClickMenu(form, "optionsColorsMenuItem"), o =>
+		{
+			Game.Get<RadioButton>(o, "colorsGreenRadioButton").Checked = true;
+			Game.Get<RadioButton>(o, "players1RadioButton").Checked = true;
+			Game.Get<Button>(o, "okButton").PerformClick();
+		}));
+		Assert.Equal("Green", MainForm.AppSettings.tileColor);
+		Assert.Equal(1, MainForm.AppSettings.playerCount);
+
+		Assert.True(Game.Modal<OptionsForm>(() => Game.ClickMenu(form, "optionsColorsMenuItem"), o =>
+		{
+			Game.Get<RadioButton>(o, "colorsYellowRadioButton").Checked = true;
+			o.OptionsTabControl.SelectedTab = o.LevelsTabPage;
+			Game.Get<Button>(o, "defaultButton").PerformClick();
+			Game.Get<Button>(o, "okButton").PerformClick();
+		}));
+		Assert.Equal(2, MainForm.AppSettings.levelNum);
+		Assert.Equal("Yellow", MainForm.AppSettings.tileColor);
+		form.Dispose();
+	}
+
+	[Fact]
 	public void SoundsMenuAndToolbarButtonToggleTogether()
 	{
 		MainForm form = Game.Start(sounds: true);
