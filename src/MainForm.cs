@@ -1868,36 +1868,36 @@ namespace MemoryTiles
             }
             else if (sender == this.optionsBoardsMenuItem)
             {
-                Form optionsForm = new OptionsForm();
-                ((OptionsForm)optionsForm).OptionsTabControl.SelectedTab = ((OptionsForm)optionsForm).BoardsTabPage;
+                OptionsForm optionsForm = new OptionsForm();
+                optionsForm.OptionsTabControl.SelectedTab = optionsForm.BoardsTabPage;
                 optionsForm.ShowDialog(this);
                 optionsForm.Dispose();
             }
             else if (sender == this.optionsColorsMenuItem)
             {
-                Form optionsForm = new OptionsForm();
-                ((OptionsForm)optionsForm).OptionsTabControl.SelectedTab = ((OptionsForm)optionsForm).ColorsTabPage;
+                OptionsForm optionsForm = new OptionsForm();
+                optionsForm.OptionsTabControl.SelectedTab = optionsForm.ColorsTabPage;
                 optionsForm.ShowDialog(this);
                 optionsForm.Dispose();
             }
             else if (sender == this.optionsImagesMenuItem)
             {
-                Form optionsForm = new OptionsForm();
-                ((OptionsForm)optionsForm).OptionsTabControl.SelectedTab = ((OptionsForm)optionsForm).ImagesTabPage;
+                OptionsForm optionsForm = new OptionsForm();
+                optionsForm.OptionsTabControl.SelectedTab = optionsForm.ImagesTabPage;
                 optionsForm.ShowDialog(this);
                 optionsForm.Dispose();
             }
             else if (sender == this.optionsLevelsMenuItem)
             {
-                Form optionsForm = new OptionsForm();
-                ((OptionsForm)optionsForm).OptionsTabControl.SelectedTab = ((OptionsForm)optionsForm).LevelsTabPage;
+                OptionsForm optionsForm = new OptionsForm();
+                optionsForm.OptionsTabControl.SelectedTab = optionsForm.LevelsTabPage;
                 optionsForm.ShowDialog(this);
                 optionsForm.Dispose();
             }
             else if (sender == this.optionsPlayersMenuItem)
             {
-                Form optionsForm = new OptionsForm();
-                ((OptionsForm)optionsForm).OptionsTabControl.SelectedTab = ((OptionsForm)optionsForm).PlayersTabPage;
+                OptionsForm optionsForm = new OptionsForm();
+                optionsForm.OptionsTabControl.SelectedTab = optionsForm.PlayersTabPage;
                 optionsForm.ShowDialog(this);
                 optionsForm.Dispose();
             }
