@@ -1384,7 +1384,7 @@ namespace MemoryTiles
             bool boolFlippedPicture = false;
             Image flipImage = (Image)tileResourceManager.GetObject(AppSettings.tileColor + "Flip0.png");
             Image imageFlippedTile = (Image)tileResourceManager.GetObject(AppSettings.tileColor + "Flip5.png");
-            PictureBox pictureBox = new PictureBox();
+            PictureBox pictureBox;
             // Mono disables the owner while the Options dialog is modal, and a tile then reads as
             // disabled too; the form is enabled while the tiles are read and repainted.
             bool formEnabled = this.Enabled;
@@ -1652,8 +1652,7 @@ namespace MemoryTiles
         /// </summary>
         private int GetTileIndex(string pictureBoxName)
         {
-            string tileName = pictureBoxName;
-            tileName = tileName.TrimStart("tile".ToCharArray());
+            string tileName = pictureBoxName.TrimStart("tile".ToCharArray());
             tileName = tileName.TrimEnd("PictureBox".ToCharArray());
             return Convert.ToInt32(tileName);
         }
@@ -1730,7 +1729,7 @@ namespace MemoryTiles
             this.Cursor = Cursors.WaitCursor;
 
             Image flipImage = (Image)tileResourceManager.GetObject(AppSettings.tileColor + "Flip0.png");
-            PictureBox pictureBox = new PictureBox();
+            PictureBox pictureBox;
             int[] intArray = GetIntArray();
             int k = 0;
 
@@ -2054,7 +2053,6 @@ namespace MemoryTiles
                     }
                 }
 
-                e.Graphics.MeasureString(shortcutString, SystemInformation.MenuFont);
                 e.Graphics.DrawString(shortcutString, SystemInformation.MenuFont, drawBrush,
                     e.Bounds.Right - (int)e.Graphics.MeasureString(shortcutString + "XX", SystemInformation.MenuFont).Width,
                     e.Bounds.Top + 1, stringFormat);
