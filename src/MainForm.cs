@@ -1283,7 +1283,7 @@ namespace MemoryTiles
 
         #endregion
 
-        #region Building-Evident Data Members
+        #region Properties
 
         public string HelpFile
         {
