@@ -86,7 +86,7 @@ namespace MemoryTiles
 			myDataTable.Columns.Add( "score_new", Type.GetType( "System.String" ) ) ;
 
 			// load the saved rankings into the table
-			for (int i = 0 ; i < 5 ; i++)
+			for (int i = 0 ; i < MainForm.NUM_SCORES ; i++)
 			{
 				DataRow myDataRow = myDataTable.NewRow() ;
 				myDataRow["date"] = myKey.GetValue( "Date " + i.ToString(), "" ) ;
