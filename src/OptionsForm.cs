@@ -787,8 +787,8 @@ namespace MemoryTiles
 		/// Resets only the selected page to its default value and applies it immediately, which on
 		/// most pages starts a new game. Setting Checked raises CheckedChanged and enables Apply,
 		/// so at the end Apply stays enabled only while other pages hold edits. The defaults are
-		/// small board, blue, animals,
-		/// match 2, one player named "Player 1" and "Player 2", and sound on.
+		/// small board, blue, animals, match 2, one player named "Player 1" and "Player 2", and
+		/// sound on.
 		/// </summary>
 		private void defaultButton_Click (object sender, EventArgs e)
 		{
@@ -866,9 +866,8 @@ namespace MemoryTiles
 		/// <summary>
 		/// Every radio button and both name boxes share these two handlers, so any edit on any page
 		/// enables Apply and marks the page (the parent of the control's panel) for Apply. A switch
-		/// between two buttons in one group raises CheckedChanged twice,
-		/// once for the button losing its check and once for the one gaining it. Both calls leave
-		/// the same result.
+		/// between two buttons in one group raises CheckedChanged twice, once for the button losing
+		/// its check and once for the one gaining it. Both calls leave the same result.
 		/// </summary>
 		private void RadioButtonCheckedChangedHandler (object sender, EventArgs e)
 		{
